@@ -177,6 +177,7 @@ namespace LocalizeEditor
             this.stringsDataGrid.TabIndex = 0;
             this.stringsDataGrid.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.stringsDataGrid_CellDoubleClick);
             this.stringsDataGrid.CurrentCellDirtyStateChanged += new System.EventHandler(this.stringsDataGrid_CurrentCellDirtyStateChanged);
+            this.stringsDataGrid.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.stringsDataGrid_CurrentCellDirtyStateChanged);
             // 
             // EngColumn
             // 

@@ -53,7 +53,7 @@ namespace LocalizeEditor
                 string currentDirectory = Assembly.GetEntryAssembly().Location;
                 string exeDirectory     = Path.GetDirectoryName(currentDirectory);
 
-                string loadFile         = Path.Combine(exeDirectory, "default\\default.loc");
+                string loadFile         = Path.Combine(exeDirectory, "default", "default.loc");
 
                 if ( File.Exists(loadFile) )
                 {
@@ -61,7 +61,7 @@ namespace LocalizeEditor
                 }
             }
 
-            if (DefaultLanguageFileName != "")
+            if ( File.Exists(DefaultLanguageFileName) )
             {
                 ReadDefaultLanguageFile(DefaultLanguageFileName);
             }
