@@ -63,6 +63,7 @@ namespace LocalizeEditor.Tests
         private LocalizeEditorForm Start()
         {
             LocalizeEditorForm form = new LocalizeEditorForm();
+
             forms.Add(form);
             form.Show();
             return form;
@@ -71,6 +72,7 @@ namespace LocalizeEditor.Tests
         private string Loc(string name, string content)
         {
             string file = Path.Combine(folder, name);
+
             File.WriteAllText(file, content);
             return file;
         }
@@ -108,8 +110,8 @@ namespace LocalizeEditor.Tests
         [Fact]
         public void SetDefaultTemplate_ListsDefaultStringsInFileOrder()
         {
-            string template = Loc("default.loc", "Open\tx\nSave\t\nExit\ty\n");
-            LocalizeEditorForm form = Start();
+            string             template = Loc("default.loc", "Open\tx\nSave\t\nExit\ty\n");
+            LocalizeEditorForm form     = Start();
 
             Call(form, "ReadDefaultLanguageFile", template);
 
@@ -227,8 +229,8 @@ namespace LocalizeEditor.Tests
         [Fact]
         public void Exit_RemembersTemplateForNextStart()
         {
-            string template = Loc("default.loc", "Open\t\nSave\t\n");
-            LocalizeEditorForm first = Start();
+            string             template = Loc("default.loc", "Open\t\nSave\t\n");
+            LocalizeEditorForm first    = Start();
             Call(first, "ReadDefaultLanguageFile", template);
 
             Click(first, "exitToolStripMenuItem");
@@ -241,11 +243,12 @@ namespace LocalizeEditor.Tests
         [Fact]
         public void Start_LoadsDefaultFolderTemplateWhenRememberedFileIsGone()
         {
-            string gone = Loc("gone.loc", "Gone\t\n");
-            LocalizeEditorForm first = Start();
+            string             gone     = Loc("gone.loc", "Gone\t\n");
+            LocalizeEditorForm first    = Start();
             Call(first, "ReadDefaultLanguageFile", gone);
             Click(first, "exitToolStripMenuItem");
             File.Delete(gone);
+
             LocalizeEditorForm stale = Start();
             Assert.True(stale.Visible);
             Assert.Equal("", Column(stale, 0));
