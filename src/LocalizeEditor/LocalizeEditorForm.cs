@@ -416,6 +416,9 @@ namespace LocalizeEditor
                 localizationStrings  += GetGridRowValue(i, EColumn.EColumn_Default) + "\n";
             }
 
+            if ( localizationStrings == "" )
+                return;
+
             Clipboard.SetText(localizationStrings);
         }
 
@@ -428,7 +431,7 @@ namespace LocalizeEditor
             {
                 strings[i]                    = strings[i].TrimEnd('\r', '\n');
 
-                if ( strings[i].Length == 0 )
+                if ( (strings[i].Length == 0) && (i == strings.Count - 1) )
                 {
                     strings.RemoveAt(i);
                     i--;
@@ -441,6 +444,7 @@ namespace LocalizeEditor
                     return;
 
                 stringsDataGrid.Rows[i].Cells[(int) EColumn.EColumn_Localized].Value   = strings[i];
+                hasChanges                                                             = true;
             }
         }
 

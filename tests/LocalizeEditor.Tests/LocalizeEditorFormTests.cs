@@ -171,9 +171,10 @@ namespace LocalizeEditor.Tests
         }
 
         [Fact]
-        public void CopyDefaultLanguage_PutsDefaultStringsOnClipboard()
+        public void CopyDefaultLanguage_PutsDefaultStringsOnClipboardAndAnEmptyGridNothing()
         {
             LocalizeEditorForm form = Start();
+            Click(form, "copyDefaultToClipboardToolStripMenuItem");
             Call(form, "ReadDefaultLanguageFile", Loc("default.loc", "Open\tx\nSave\ty\n"));
 
             Click(form, "copyDefaultToClipboardToolStripMenuItem");
@@ -182,16 +183,19 @@ namespace LocalizeEditor.Tests
         }
 
         [Fact]
-        public void PasteLocalized_FillsRowsInOrderSkippingBlankLines()
+        public void PasteLocalized_FillsRowsInOrderKeepingBlankLinesAndAsksToSave()
         {
             LocalizeEditorForm form = Start();
             Call(form, "ReadDefaultLanguageFile", Loc("default.loc", "Open\t\nSave\t\nExit\t\n"));
-            Clipboard.SetText("Ouvrir\r\n\r\nEnregistrer\r\nQuitter\r\nPlus\r\n");
+            Clipboard.SetText("Ouvrir\r\n\r\nQuitter\r\nPlus\r\n");
 
             Click(form, "pasteLocalizedFromClipboardToolStripMenuItem");
 
             Assert.Equal("Open|Save|Exit", Column(form, 0));
-            Assert.Equal("Ouvrir|Enregistrer|Quitter", Column(form, 1));
+            Assert.Equal("Ouvrir||Quitter", Column(form, 1));
+
+            Click(form, "exitToolStripMenuItem");
+            Assert.Equal("Save changes to the current localization file?", Assert.Single(messages));
         }
 
         [Fact]
