@@ -11,9 +11,9 @@ namespace LocalizeEditor
 
         public IniFile(string name)
         {
-            string currentDirectory = Assembly.GetEntryAssembly().Location;
+            string exePath          = Assembly.GetEntryAssembly().Location;
 
-            fileName                = Path.Combine(Path.GetDirectoryName(currentDirectory), name + ".ini");
+            fileName                = Path.Combine(Path.GetDirectoryName(exePath), name + ".ini");
         }
 
         public string ReadStringValue(string section, string key, string defaultValue)

@@ -18,10 +18,10 @@ namespace LocalizeEditor
         {
             InitializeComponent();
 
-            string currentDirectory = Assembly.GetEntryAssembly().Location;
+            string exePath = Assembly.GetEntryAssembly().Location;
 
-            saveFileDialog.InitialDirectory    = Path.GetDirectoryName(currentDirectory);
-            openFileDialog.InitialDirectory    = Path.GetDirectoryName(currentDirectory);
+            saveFileDialog.InitialDirectory    = Path.GetDirectoryName(exePath);
+            openFileDialog.InitialDirectory    = Path.GetDirectoryName(exePath);
         }
 
         private struct RowInfo
@@ -50,8 +50,8 @@ namespace LocalizeEditor
 
             if ( (DefaultLanguageFileName == "") || (File.Exists(DefaultLanguageFileName) == false) )
             {
-                string currentDirectory = Assembly.GetEntryAssembly().Location;
-                string exeDirectory     = Path.GetDirectoryName(currentDirectory);
+                string exePath          = Assembly.GetEntryAssembly().Location;
+                string exeDirectory     = Path.GetDirectoryName(exePath);
 
                 string loadFile         = Path.Combine(exeDirectory, "default", "default.loc");
 
