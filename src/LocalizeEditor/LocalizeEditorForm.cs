@@ -86,7 +86,7 @@ namespace LocalizeEditor
             {
                 for (int j = 0; j < stringsDataGrid.Rows[i].Cells.Count; j++)
                 {
-                    if ( j != 0 )
+                    if ( j != (int) EColumn.EColumn_Default )
                         stringsDataGrid.Rows[i].Cells[j].Value   = "";
                 }
             }
@@ -358,7 +358,7 @@ namespace LocalizeEditor
 
                     if ( gridcolumn != EColumn.EColumn_Default )
                     {
-                        cells[0] = fileData[i].GetStringValue(EColumn.EColumn_Default);
+                        cells[(int) EColumn.EColumn_Default] = fileData[i].GetStringValue(EColumn.EColumn_Default);
                     }
 
                     stringsDataGrid.Rows.Add(cells);
